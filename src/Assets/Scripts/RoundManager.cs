@@ -1049,6 +1049,7 @@ public class RoundManager : MonoBehaviour
         int matchNum = 0;
 
         int[] straightcheck = new int[4];
+        checkingZone = new List<int>(checkingZone);
 
         for (int j = 0; j < checkingZone.Count; j++)
         {
@@ -1127,7 +1128,7 @@ public class RoundManager : MonoBehaviour
         {
             straightcheck[0] = 2;
             straightcheck[1] = matchNum;
-            for(int i = 1; i < checkingZone.Count; i++)
+            for(int i = 0; i < checkingZone.Count; i++)
             {
                 if(checkingZone[i] != matchNum)
                 {

@@ -468,37 +468,37 @@ public class UIManager : MonoBehaviour {
     }
 
     public void setEnemyStrengthUp(int[] enemy) {
-        for (int i = 0; i < enemy.Length - 1; i++) {
+        for (int i = 0; i < enemy.Length; i++) {
             enemyStrengthUp[i] = enemy[i];
         }
     }
 
     public void setEnemyStrengthMid (int[] enemy) {
-        for (int i = 0; i < enemy.Length - 1; i++) {
+        for (int i = 0; i < enemy.Length; i++) {
             enemyStrengthMid[i] = enemy[i];
         }
     }
 
     public void setEnemyStrengthDown(int[] enemy) {
-        for (int i = 0; i < enemy.Length - 1; i++) {
+        for (int i = 0; i < enemy.Length; i++) {
             enemyStrengthDown[i] = enemy[i];
         }
     }
 
     public void setPlayerStrengthUp(int[] player) {
-        for (int i = 0; i < player.Length - 1; i++) {
+        for (int i = 0; i < player.Length; i++) {
             playerStrengthUp[i] = player[i];
         }
     }
 
     public void setPlayerStrengthMid (int[] player) {
-        for (int i = 0; i < player.Length - 1; i++) {
+        for (int i = 0; i < player.Length; i++) {
             playerStrengthMid[i] = player[i];
         }
     }
 
     public void setPlayerStrengthDown(int[] player) {
-        for (int i = 0; i < player.Length - 1; i++) {
+        for (int i = 0; i < player.Length; i++) {
             playerStrengthDown[i] = player[i];
         }
     }

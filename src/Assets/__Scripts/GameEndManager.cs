@@ -30,6 +30,7 @@ public class GameEndManager : MonoBehaviour {
 	}
 
 	public void rateButtonPressed () {
+		Application.OpenURL("https://play.google.com/store/apps/details?id=" + Application.identifier);
 	}
 
 }

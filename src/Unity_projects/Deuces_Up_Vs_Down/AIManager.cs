@@ -1415,21 +1415,21 @@ public class AIManager : MonoBehaviour
                 {
                     if (altStrengthUp[0] >= 2 && altStrengthUp[1] >= 11)
                     {
-                        uiMgr.activateFantasy();
+                        uiMgr.enemyFantasyON();
                     }
                     else
                     {
-                        uiMgr.deactivateFantasy();
+                        uiMgr.enemyFantasyOFF();
                     }
                 }else
                 {
                     if(altStrengthUp[0] >= 3)
                     {
-                        uiMgr.activateFantasy();
+                        uiMgr.enemyFantasyON();
                     }
                     else
                     {
-                        uiMgr.deactivateFantasy();
+                        uiMgr.enemyFantasyOFF();
                     }
                 }  
             }
