@@ -104,13 +104,14 @@ namespace DeucesHost
 
         static void Battle()
         {
-            // Scripts first, in the order their Start must run: UIManager before RoundManager and PlayerManager.
+            // Scripts first, in the order their Start must run: UIManager before RoundManager and PlayerManager,
+            // after EnemyManager (whose first avatar the second enemy's story may turn into the alien).
+            EnemyManager enemy = Node("EnemyManager", null).AddComponent<EnemyManager>();
             UIManager ui = Node("UIManager", null).AddComponent<UIManager>();
             RoundManager round = Node("RoundManager", null).AddComponent<RoundManager>();
             AIManager ai = Node("AIManager", null).AddComponent<AIManager>();
             ScoreManager score = Node("ScoreManager", null).AddComponent<ScoreManager>();
             CardManager deck = Node("CardManager", null).AddComponent<CardManager>();
-            EnemyManager enemy = Node("EnemyManager", null).AddComponent<EnemyManager>();
             AdManager ads = Node("AdManager", null).AddComponent<AdManager>();
             FantasyManager fantasy = Node("FantasyManager", null).AddComponent<FantasyManager>();
             OptionsManager options = Node("OptionsManager", null).AddComponent<OptionsManager>();
@@ -228,7 +229,7 @@ namespace DeucesHost
             fantasy.outsideMiniZone = outside;
 
             // Results: row against row, fouls, scoops, points and coins.
-            ui.resultsUI = Node("results", canvas);
+            ui.resultsUI = Node("results", canvas, null, false);
             ResultsSide(ui, "player", true);
             ResultsSide(ui, "enemy", false);
             ui.lines = Node("lines", ui.resultsUI);

@@ -102,7 +102,9 @@ namespace UnityEngine
 
     public static class Random
     {
-        static readonly System.Random generator = new System.Random();
+        static System.Random generator = new System.Random();
+
+        public static void InitState(int seed) => generator = new System.Random(seed);
 
         public static int Range(int min, int max) => generator.Next(min, max);
     }
