@@ -143,42 +143,37 @@ namespace DeucesHost
 
         public static string Screen()
         {
-            var lines = new List<string>();
-            foreach (Transform root in Engine.Roots.ToList())
-            {
-                Print(root, 0, lines);
-            }
+            List<string> lines = Engine.Roots.ToList().SelectMany(Print).ToList();
             IEnumerable<string> buttons = All<Button>().Select(b => "[" + b.gameObject.name
                 + (b.GetComponent<Image>()?.sprite is Sprite art ? ": " + art.name : "") + "]");
             lines.Add("buttons: " + string.Join(" ", buttons));
             return string.Join(Environment.NewLine, lines);
         }
 
-        static void Print(Transform node, int depth, List<string> lines)
+        // A node's lines: its own content, or its name as a header over two or more lines, then those indented.
+        static List<string> Print(Transform node)
         {
             GameObject o = node.gameObject;
             if (!o.activeSelf)
             {
-                return;
+                return new List<string>();
             }
-            string pad = new string(' ', depth * 2);
             if (o.GetComponent<Zone>() != null)
             {
                 List<string> cards = Cards(node).ToList();
-                lines.Add(pad + o.name + ": " + (cards.Count == 0 ? "-" : string.Join(" ", cards)));
-                return;
+                return new List<string> { o.name + ": " + (cards.Count == 0 ? "-" : string.Join(" ", cards)) };
             }
             var below = new List<string>();
             foreach (Transform child in node)
             {
-                Print(child, depth + 1, below);
+                below.AddRange(Print(child));
             }
             string own = Content(o);
-            if (own != null || below.Count > 0)
+            if (own == null && below.Count < 2)
             {
-                lines.Add(pad + (own ?? o.name));
+                return below;
             }
-            lines.AddRange(below);
+            return below.Select(line => "  " + line).Prepend(own ?? o.name).ToList();
         }
 
         static string Content(GameObject o)

@@ -146,6 +146,7 @@ namespace DeucesHost
             ui.hiraBubble = Label("says", enemyArea);
             enemy.hiraBubble = ui.hiraBubble;
             ui.enemyLifeSlider = MakeSlider("enemy life bar", enemyArea, 0, 50000);
+            ui.enemyLifeSlider.value = 50000;
             ui.enemyCurrentCoins = Label("enemy life", enemyArea);
 
             // Start screen: coins and the bet.
@@ -184,7 +185,7 @@ namespace DeucesHost
             round.upResults = round.upResultsText.gameObject;
             round.midResults = round.midResultsText.gameObject;
             round.downResults = round.downResultsText.gameObject;
-            round.handPanel = Node("hand", ui.battleUI, "HandPanel");
+            round.handPanel = Node("hand", Wrapped("hand", ui.battleUI), "HandPanel");
             round.handPanel.AddComponent<Zone>();
             round.handPanel.AddComponent<HandDropArea>().uiMgr = ui;
             for (int i = 0; i < 5; i++)
@@ -276,10 +277,17 @@ namespace DeucesHost
             return Enumerable.Range(1, size).Select(i => Picture(name + " " + i, row, null)).ToList();
         }
 
+        // Dragging puts the area that a card leaves, and its parent, last among their siblings: two wrappers
+        // keep the rows in their places.
+        static GameObject Wrapped(string name, GameObject parent)
+        {
+            return Node(name + " place", Node(name + " row", parent));
+        }
+
         // A drop area and the holder inside it carry the same tag; cards go into the holder, which is returned.
         static GameObject Row(string name, string tag, GameObject parent, ScoreManager score)
         {
-            GameObject area = Node(name, parent, tag);
+            GameObject area = Node(name, Wrapped(name, parent), tag);
             GameObject holder = Node(name + " cards", area, tag);
             area.AddComponent<Zone>();
             DropArea drop = area.AddComponent<DropArea>();

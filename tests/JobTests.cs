@@ -93,7 +93,9 @@ namespace DeucesTests
             game.Do("nexthands");
             Assert.Equal((false, true), (Shown("page 1"), Shown("page 2")));
             game.Do("prevhands");
+            Assert.Equal((true, false), (Shown("page 1"), Shown("page 2")));
             game.Do("page2");
+            Assert.Equal((false, true), (Shown("page 1"), Shown("page 2")));
             game.Do("page1");
             Assert.Equal((true, false), (Shown("page 1"), Shown("page 2")));
             game.Do("return");
