@@ -97,7 +97,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        public static Vector3 mousePosition { get; set; }
+        public static Vector3 mousePosition { get; }
     }
 
     public static class Random
@@ -113,7 +113,6 @@ namespace UnityEngine
     {
         public static float Round(float f) => MathF.Round(f);
         public static int Abs(int value) => Math.Abs(value);
-        public static float Abs(float f) => Math.Abs(f);
     }
 
     public static class Debug
