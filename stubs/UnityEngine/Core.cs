@@ -80,8 +80,7 @@ namespace UnityEngine
         public static void Destroy(Object obj)
         {
             GameObject gameObject = obj as GameObject ?? ((Component)obj).gameObject;
-            gameObject.transform.SetParent(null);
-            Engine.roots.Remove(gameObject.transform);
+            gameObject.transform.Siblings().Remove(gameObject.transform);
             gameObject.MarkDestroyed();
         }
 
@@ -217,7 +216,7 @@ namespace UnityEngine
             return children.ToList().GetEnumerator();
         }
 
-        List<Transform> Siblings()
+        internal List<Transform> Siblings()
         {
             return parent == null ? Engine.roots : parent.children;
         }
