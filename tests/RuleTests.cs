@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using DeucesHost;
 using UnityEngine;
@@ -26,13 +27,14 @@ namespace DeucesTests
             Hand(top).ForEach(Round.placeUp);
         }
 
+        static AIManager.Card EnemyCard(int n) => new AIManager.Card { number = n, rank = n % 13, suit = n / 13 };
+
         static void FillEnemy(string top, string mid, string down)
         {
             AIManager ai = UI.aiMgr;
-            Func<int, AIManager.Card> card = n => new AIManager.Card { number = n, rank = n % 13, suit = n / 13 };
-            Hand(down).ForEach(n => ai.placeDown(card(n)));
-            Hand(mid).ForEach(n => ai.placeMid(card(n)));
-            Hand(top).ForEach(n => ai.placeUp(card(n)));
+            Hand(down).ForEach(n => ai.placeDown(EnemyCard(n)));
+            Hand(mid).ForEach(n => ai.placeMid(EnemyCard(n)));
+            Hand(top).ForEach(n => ai.placeUp(EnemyCard(n)));
         }
 
         static void NewBattle()
@@ -183,6 +185,22 @@ namespace DeucesTests
             FillEnemy("QS QD 3D", "KS 5D 5C 6D 6S", "8H 8C 8D 2C 3C");
             UI.aiMgr.Results();
             Assert.False(Me.isEnemyFantasy());
+        }
+
+        [Fact]
+        public void TheEnemyPlacesOneCardOfAPairAndKeepsTheOthers()
+        {
+            using var game = new Game();
+            game.Do("ready");
+            AIManager ai = UI.aiMgr;
+            var evaluations = new Func<List<AIManager.Card>, List<AIManager.Card>>[] { ai.FirstTurnEvaluation, ai.SecondTurnEvaluation, ai.ThirdTurnEvaluation };
+            for (int turn = 0; turn < 3; turn++)
+            {
+                List<AIManager.Card> hand = Hand("4H 7C 7D KS").Select(EnemyCard).ToList();
+                var returned = evaluations[turn](hand).Select(card => card.number);
+                Assert.Equal(Hand("4H 7D KS"), returned);
+                Assert.Equal("7C", ai.midFive[turn].sprite.name);
+            }
         }
 
         [Fact]

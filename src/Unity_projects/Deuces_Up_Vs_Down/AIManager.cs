@@ -747,7 +747,7 @@ public class AIManager : MonoBehaviour
             if (hand[i].rank == highest)
             {
                 placeMid(hand[i]);
-                hand.RemoveAt((hand.Count - 1));
+                hand.RemoveAt(i);
                 return hand;
             }
             highest = hand[i].rank;
@@ -956,7 +956,7 @@ public class AIManager : MonoBehaviour
             if (hand[i].rank == highest)
             {
                 placeMid(hand[i]);
-                hand.RemoveAt((hand.Count - 1));
+                hand.RemoveAt(i);
                 return hand;
             }
             highest = hand[i].rank;
@@ -1161,7 +1161,7 @@ public class AIManager : MonoBehaviour
                 if (openMid < 4)
                 {
                     placeMid(hand[i]);
-                    hand.RemoveAt((hand.Count - 1));
+                    hand.RemoveAt(i);
                     return hand;
                 }else if(openUp < 2)
                 {
