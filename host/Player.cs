@@ -27,11 +27,14 @@ namespace DeucesHost
             Settle();
         }
 
-        // Runs frames until no Invoke is pending and no scene load is waiting (and at least a couple of frames).
+        // Runs frames until no Invoke is pending and no scene load is waiting, and one more frame after the last one
+        // that ran them, so that Update sees what they did, as in Unity where frames keep running (at least a couple of frames).
         public static void Settle(int least = 2)
         {
-            for (int frame = 0; (frame < least || Engine.Busy) && frame < MaxFrames && !Engine.quitting; frame++)
+            bool ran = false;
+            for (int frame = 0; (frame < least || Engine.Busy || ran) && frame < MaxFrames && !Engine.quitting; frame++)
             {
+                ran = Engine.Busy;
                 Engine.Frame();
             }
         }

@@ -162,6 +162,11 @@ namespace DeucesTests
             Assert.Equal(5, Cards("HandPanel").Count);
             Assert.Contains(card + "*", game.Do("zoom " + card));
             Assert.DoesNotContain(card + "*", game.Do("zoom " + card));
+            game.Place();
+            game.Do("next");
+            game.Place();
+            Assert.False(Shown("next"));
+            Assert.Contains("[next]", game.Do("drag " + Name(Cards("PanelMiddle").Last()) + " hand"));
         }
 
         [Fact]
