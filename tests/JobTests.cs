@@ -25,7 +25,7 @@ namespace DeucesTests
         [Fact]
         public void ProgressSurvivesSceneLoadsAndARestart()
         {
-            using var game = new Game(seed: 2);
+            using var game = new Game(seed: 3);
             game.Do("ready");
             Assert.Equal((100, 50000), (Me.getcurrentCoins(), Me.getEnemyLife()));
             PlayerManager kept = Me;

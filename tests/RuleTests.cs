@@ -93,6 +93,7 @@ namespace DeucesTests
             int[] queen = Round.returnStrength(Hand("2C 5D 9H JC QS"));
             Assert.Equal((0, 1, 2), (Round.fight(pair, king), Round.fight(king, pair), Round.fight(king, Round.returnStrength(Hand("2D 5H 9C JH KS")))));
             Assert.Equal(0, Round.fight(king, queen));
+            Assert.Equal(0, Round.fight(Round.returnStrength(Hand("7H 7C KD 3S 2H")), Round.returnStrength(Hand("7D 7S 9C 3C 2D"))));
         }
 
         // A fresh battle with a bet of 1 and no royalties; returns the player's and the enemy's totals.
@@ -159,6 +160,15 @@ namespace DeucesTests
         {
             using var game = new Game();
             game.Do("ready");
+            Fill("2H 2C 2D", "KH KD KC 4D 4S", "9H 9C 9D 9S 3H");
+            FillEnemy("3H 3C 3D", "KH KD KC 4D 4S", "9H 9C 9D 9S 3S");
+            Round.results();
+            UI.aiMgr.Results();
+            Assert.True(Me.isFantasy() && Me.isEnemyFantasy());
+            Me.deactivateFantasy();
+            Me.deactivateEnemyFantasy();
+
+            NewBattle();
             Fill("QH QC 2D", "KH KD 4C 4D 5S", "9H 9C 9D 2S 3H");
             Round.results();
             Assert.True(Me.isFantasy());
@@ -201,6 +211,50 @@ namespace DeucesTests
                 Assert.Equal(Hand("4H 7D KS"), returned);
                 Assert.Equal("7C", ai.midFive[turn].sprite.name);
             }
+        }
+
+        [Fact]
+        public void TheEnemyPlacesACardElsewhereWhenItsMiddleRowIsFull()
+        {
+            using (var game = new Game())
+            {
+                game.Do("ready");
+                AIManager ai = UI.aiMgr;
+                ai.FirstTurnEvaluation(Hand("7C").Select(EnemyCard).ToList());
+                Hand("2S 3S 4S 5S").ForEach(n => ai.placeMid(EnemyCard(n)));
+                Assert.Equal(Hand("4H 7D"), ai.SecondTurnEvaluation(Hand("4H 7D KS").Select(EnemyCard).ToList()).Select(card => card.number));
+                Assert.Equal("KS", ai.topThree[0].sprite.name);
+            }
+            // The enemy deals first: 8D 8H AD down, 6S 7C in the middle waiting for a 5 or an 8; with that row full, one 5 goes on top.
+            using (var game = new Game(seed: 13))
+            {
+                game.Do("ready");
+                game.Do("start");
+                AIManager ai = UI.aiMgr;
+                Hand("JH QH KH").ForEach(n => ai.placeMid(EnemyCard(n)));
+                Assert.Equal(Hand("2C 5D"), ai.SecondTurnEvaluation(Hand("2C 5D 5H").Select(EnemyCard).ToList()).Select(card => card.number));
+                Assert.Equal(1, Face(ai.topThree));
+            }
+        }
+
+        [Fact]
+        public void TheEnemyOpensWithBothPairsOfTwoPairInItsBottomRow()
+        {
+            using var game = new Game(seed: 58);
+            game.Do("ready");
+            game.Do("start");
+            Assert.Equal("5S 5C 10S 10C", string.Join(" ", UI.aiMgr.bottomFive.Where(image => image.enabled).Select(image => image.sprite.name)));
+        }
+
+        [Fact]
+        public void ARefilledDeckHoldsEachCardOnce()
+        {
+            using var game = new Game();
+            game.Do("ready");
+            CardManager deck = One<CardManager>();
+            deck.DealCard();
+            deck.fillAndShuffle();
+            Assert.Equal(52, Enumerable.Range(0, 52).Select(i => deck.DealCard()).Distinct().Count());
         }
 
         [Fact]

@@ -95,6 +95,7 @@ public class OptionsManager : MonoBehaviour {
                         optionsPanel.SetActive(true);
                         uiMgr.exitOptionsButton();
                         closingX.SetActive(true);
+                        nextCounter = 0;
                     }
                     break;
             }

@@ -602,7 +602,7 @@ public class RoundManager : MonoBehaviour
             if(!fantasyturn)
             {
 
-            if(strengthUp[0] >= 2 &&  strengthUp[1] >= 11)
+            if(strengthUp[0] >= 4 || strengthUp[0] >= 2 &&  strengthUp[1] >= 11)
             {
 
                     uiMgr.activateFantasy();
@@ -990,7 +990,7 @@ public class RoundManager : MonoBehaviour
                     else
                     straightcheck[2] = rankcheck[i, 0];
                 }
-                else
+                else if (rankcheck[i, 1] == 1)
                     straightcheck[3] = rankcheck[i, 0];
             }
 
@@ -1014,6 +1014,7 @@ public class RoundManager : MonoBehaviour
                     tempo.Add(rankcheck[i, 0]);
             }
             tempo.Sort();
+            tempo.Reverse();
 
          
                 straightcheck[2] = tempo[0];

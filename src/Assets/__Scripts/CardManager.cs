@@ -50,7 +50,7 @@ public class CardManager : MonoBehaviour {
 		public void Shuffle(){
 			int ranNum = 0;
 			for(int i = 0; i < deck.Count; i++){
-				ranNum = UnityEngine.Random.Range(0, deck.Count);
+				ranNum = UnityEngine.Random.Range(i, deck.Count);
 				
 				int car = deck[i];
 				deck[i] = deck[ranNum];
@@ -59,6 +59,7 @@ public class CardManager : MonoBehaviour {
 		}
 		
 		public void Fill(){
+			deck.Clear();
 			for(int i = 0; i < (int)SuitEnum.Spades; i++){
 				for(int j = 0; j < 13; j++){
 					int c = i*13 + j;

@@ -104,9 +104,9 @@ public class Dragable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDrag
 					//PARENT TO GO FROM
 					if (newParent.tag != this.transform.parent.parent.tag) {
 						if (rMgr.fantasyturn) {
-							iTween.MoveTo(movingGameObject, iTween.Hash("y", _FANTASY_UP, "x", _START + (_RANGE * scoreManager.getPanelUpMembers() - 1), "time", 0.2f));
+							iTween.MoveTo(movingGameObject, iTween.Hash("y", _FANTASY_UP, "x", _START + _RANGE * (scoreManager.getPanelUpMembers() - 1), "time", 0.2f));
 						} else {
-							iTween.MoveTo(movingGameObject, iTween.Hash("y", _UP_HEIGHT, "x", _START + (_RANGE * scoreManager.getPanelUpMembers() - 1), "time", 0.2f));
+							iTween.MoveTo(movingGameObject, iTween.Hash("y", _UP_HEIGHT, "x", _START + _RANGE * (scoreManager.getPanelUpMembers() - 1), "time", 0.2f));
 						}
 						Invoke("completedUp", 0.3f);
 					} else {
@@ -126,9 +126,9 @@ public class Dragable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDrag
 					//PARENT TO GO FROM
 					if (newParent.tag != this.transform.parent.parent.tag) {
 						if (rMgr.fantasyturn) {
-							iTween.MoveTo(movingGameObject, iTween.Hash("y", _FANTASY_MID, "x", _START + (_RANGE * scoreManager.getPanelMidMembers() - 1), "time", 0.2f));
+							iTween.MoveTo(movingGameObject, iTween.Hash("y", _FANTASY_MID, "x", _START + _RANGE * (scoreManager.getPanelMidMembers() - 1), "time", 0.2f));
 						} else {
-							iTween.MoveTo(movingGameObject, iTween.Hash("y", _MID_HEIGHT, "x", _START + (_RANGE * scoreManager.getPanelMidMembers() - 1), "time", 0.2f));
+							iTween.MoveTo(movingGameObject, iTween.Hash("y", _MID_HEIGHT, "x", _START + _RANGE * (scoreManager.getPanelMidMembers() - 1), "time", 0.2f));
 						}
 						Invoke("completedMid", 0.3f);
 					} else {
@@ -147,9 +147,9 @@ public class Dragable : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDrag
 					//PARENT TO GO FROM
 					if (newParent.tag != this.transform.parent.parent.tag) {
 						if (rMgr.fantasyturn) {
-							iTween.MoveTo(movingGameObject, iTween.Hash("y", _FANTASY_DOWN, "x", _START + (_RANGE * scoreManager.getPanelDownMembers() - 1), "time", 0.2f));
+							iTween.MoveTo(movingGameObject, iTween.Hash("y", _FANTASY_DOWN, "x", _START + _RANGE * (scoreManager.getPanelDownMembers() - 1), "time", 0.2f));
 						} else {
-							iTween.MoveTo(movingGameObject, iTween.Hash("y", _DOWN_HEIGHT, "x", _START + (_RANGE * scoreManager.getPanelDownMembers() - 1), "time", 0.2f));
+							iTween.MoveTo(movingGameObject, iTween.Hash("y", _DOWN_HEIGHT, "x", _START + _RANGE * (scoreManager.getPanelDownMembers() - 1), "time", 0.2f));
 						}
 	
 						Invoke("completedDown", 0.3f);

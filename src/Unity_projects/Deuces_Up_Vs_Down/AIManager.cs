@@ -304,7 +304,7 @@ public class AIManager : MonoBehaviour
 
         for (int i = 0; i < 5; i++)
         {
-            if(valuesCheck[i, 1] > strongestRank)
+            if(valuesCheck[i, 1] >= strongestRank)
             {
                 // Check to see if there is a second pair
                 if(valuesCheck[i, 1] == 2)
@@ -914,8 +914,8 @@ public class AIManager : MonoBehaviour
                     {
                         placeMid(hand[i]);
                         hand.RemoveAt(i);
+                        return hand;
                     }
-                    return hand;
                 }else
                 {
                     if(openMid != 5)
@@ -938,6 +938,7 @@ public class AIManager : MonoBehaviour
                         placeUp(hand[i]);
                         waitingUp.Add(hand[i].rank);
                         hand.RemoveAt(i);
+                        return hand;
                     }   
                 }  
             }
@@ -962,7 +963,7 @@ public class AIManager : MonoBehaviour
             highest = hand[i].rank;
 
         }
-        if(midFive.Count < 3)
+        if(openMid < 3)
         {
             placeMid(hand[hand.Count - 1]);
             waitingMid.Add(hand[hand.Count - 1].rank);
@@ -1174,7 +1175,7 @@ public class AIManager : MonoBehaviour
             highest = hand[i].rank;
 
         }
-        if (midFive.Count < 3)
+        if (openMid < 3)
         {
             placeMid(hand[hand.Count - 1]);
             waitingMid.Add(hand[hand.Count - 1].rank);
@@ -1413,7 +1414,7 @@ public class AIManager : MonoBehaviour
                 uiMgr.setEnemyStrengthUp(altStrengthUp);
                 if(!fantasyturn)
                 {
-                    if (altStrengthUp[0] >= 2 && altStrengthUp[1] >= 11)
+                    if (altStrengthUp[0] >= 4 || altStrengthUp[0] >= 2 && altStrengthUp[1] >= 11)
                     {
                         uiMgr.enemyFantasyON();
                     }
