@@ -26,7 +26,6 @@ namespace GoogleMobileAds.Api
 
     public class Reward : EventArgs
     {
-        public string Type;
         public double Amount;
     }
 
@@ -73,7 +72,7 @@ namespace GoogleMobileAds.Api
         {
             loaded = false;
             Console.WriteLine("[rewarded video ad " + adUnitId + " watched]");
-            OnAdRewarded?.Invoke(this, new Reward { Type = "coins", Amount = 100 });
+            OnAdRewarded?.Invoke(this, new Reward { Amount = 100 });
         }
     }
 }

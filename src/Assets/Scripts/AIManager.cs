@@ -189,18 +189,6 @@ public class AIManager : MonoBehaviour
     /// <returns>Void</returns>
     public void EnemyFirstFive()
     {
-        // Values for the different suits of cards for determining percent of flushes
-        int[] suitValues = { 0, 0 };
-
-        int[] suitRanks = { 0, 0 };
-
-        int[] suitNumbers = { 0, 0 };
-
-        List<Card> hand = new List<Card>();
-
-        // Value for determining flush chances
-        int[] flushValues = { 0, 0 };
-
         // Two dimensional array for determining the amount of pairs of each card
         int[,] valuesCheck = new int[5, 2];
 
@@ -587,8 +575,6 @@ public class AIManager : MonoBehaviour
     /// <returns>Void</returns>
     public void FirstTurn()
     {
-        int[] integers = new int[3];
-
         for (int i = 0; i < 3; i++)
         {
             int draw = cManager.DealCard();
@@ -598,28 +584,24 @@ public class AIManager : MonoBehaviour
             if (draw > 12 && draw < 26)
             {
                 temp.rank = draw - 13;
-                integers[i] = temp.rank;
                 temp.suit = 1;
                 temp.number = draw;
             }
             else if (draw > 25 && draw < 39)
             {
                 temp.rank = draw - 26;
-                integers[i] = temp.rank;
                 temp.suit = 2;
                 temp.number = draw;
             }
             else if (draw > 38 && draw < 52)
             {
                 temp.rank = draw - 39;
-                integers[i] = temp.rank;
                 temp.suit = 3;
                 temp.number = draw;
             }
             else
             {
                 temp.rank = draw;
-                integers[i] = temp.rank;
                 temp.suit = 0;
                 temp.number = draw;
             }
@@ -785,8 +767,6 @@ public class AIManager : MonoBehaviour
     /// <returns>Void</returns>
     public void SecondTurn()
     {
-        int[] integers = new int[3];
-
         for (int i = 0; i < 3; i++)
         {
             int draw = cManager.DealCard();
@@ -796,28 +776,24 @@ public class AIManager : MonoBehaviour
             if (draw > 12 && draw < 26)
             {
                 temp.rank = draw - 13;
-                integers[i] = temp.rank;
                 temp.suit = 1;
                 temp.number = draw;
             }
             else if (draw > 25 && draw < 39)
             {
                 temp.rank = draw - 26;
-                integers[i] = temp.rank;
                 temp.suit = 2;
                 temp.number = draw;
             }
             else if (draw > 38 && draw < 52)
             {
                 temp.rank = draw - 39;
-                integers[i] = temp.rank;
                 temp.suit = 3;
                 temp.number = draw;
             }
             else
             {
                 temp.rank = draw;
-                integers[i] = temp.rank;
                 temp.suit = 0;
                 temp.number = draw;
             }
@@ -994,8 +970,6 @@ public class AIManager : MonoBehaviour
     /// <returns>Void</returns>
     public void ThirdTurn()
     {
-        int[] integers = new int[3];
-
         for (int i = 0; i < 3; i++)
         {
             int draw = cManager.DealCard();
@@ -1005,28 +979,24 @@ public class AIManager : MonoBehaviour
             if (draw > 12 && draw < 26)
             {
                 temp.rank = draw - 13;
-                integers[i] = temp.rank;
                 temp.suit = 1;
                 temp.number = draw;
             }
             else if (draw > 25 && draw < 39)
             {
                 temp.rank = draw - 26;
-                integers[i] = temp.rank;
                 temp.suit = 2;
                 temp.number = draw;
             }
             else if (draw > 38 && draw < 52)
             {
                 temp.rank = draw - 39;
-                integers[i] = temp.rank;
                 temp.suit = 3;
                 temp.number = draw;
             }
             else
             {
                 temp.rank = draw;
-                integers[i] = temp.rank;
                 temp.suit = 0;
                 temp.number = draw;
             }
@@ -1207,8 +1177,6 @@ public class AIManager : MonoBehaviour
     /// <returns>Void</returns>
     public void LastTurn()
     {
-        int[] integers = new int[3];
-
         for (int i = 0; i < 3; i++)
         {
             int draw = cManager.DealCard();
@@ -1218,28 +1186,24 @@ public class AIManager : MonoBehaviour
             if (draw > 12 && draw < 26)
             {
                 temp.rank = draw - 13;
-                integers[i] = temp.rank;
                 temp.suit = 1;
                 temp.number = draw;
             }
             else if (draw > 25 && draw < 39)
             {
                 temp.rank = draw - 26;
-                integers[i] = temp.rank;
                 temp.suit = 2;
                 temp.number = draw;
             }
             else if (draw > 38 && draw < 52)
             {
                 temp.rank = draw - 39;
-                integers[i] = temp.rank;
                 temp.suit = 3;
                 temp.number = draw;
             }
             else
             {
                 temp.rank = draw;
-                integers[i] = temp.rank;
                 temp.suit = 0;
                 temp.number = draw;
             }

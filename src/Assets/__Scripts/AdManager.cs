@@ -63,9 +63,7 @@ public class AdManager : MonoBehaviour {
 
 	public void HandleOnAdRewarded(object sender, Reward args)
 	{
-		string type = args.Type;
-		double amount = args.Amount;
-		uiManager.increaseCoins ((int)amount);
+		uiManager.increaseCoins ((int)args.Amount);
 	}
 
 	public void HandleRewardBasedVideoLoaded(object sender, System.EventArgs args)

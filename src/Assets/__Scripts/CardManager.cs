@@ -70,12 +70,6 @@ public class CardManager : MonoBehaviour {
 		
 		public int TakeCard(){
 
-			string str = string.Empty;
-			for (int i = 0; i < deck.Count; i++) {
-				str += ", ";
-				str += deck[i];
-			}
-
 			if (deck.Count == 0) {
 				return 0;
 			}
@@ -85,8 +79,7 @@ public class CardManager : MonoBehaviour {
 			return cd;
 		}
 		public int getLength(){
-			int result = deck.Count;
-			return result;
+			return deck.Count;
 		}
 	}
 
@@ -104,8 +97,7 @@ public class CardManager : MonoBehaviour {
 	}
 
 	public int DealCard(){
-		int c = decker.TakeCard ();
-		return c;
+		return decker.TakeCard ();
 	}
 
 	public void RestartDeck(){

@@ -33,8 +33,7 @@ public class EnemyManager : MonoBehaviour {
 	}
 
 	public void selectText () {
-		int randText = 0;
-		randText = UnityEngine.Random.Range (0, 10);
+		int randText = UnityEngine.Random.Range (0, 10);
 
 		switch (randText) {
 			case 0	:	hiraBubble.text = "No one can stop me!";
@@ -62,8 +61,7 @@ public class EnemyManager : MonoBehaviour {
 	}
 
 	public void selectText2 () {
-		int randText = 0;
-		randText = UnityEngine.Random.Range (0, 10);
+		int randText = UnityEngine.Random.Range (0, 10);
 		
 		switch (randText) {
 		case 0	:	hiraBubble.text = "Brother! I will avenge you!";
@@ -90,8 +88,7 @@ public class EnemyManager : MonoBehaviour {
 		}
 	}
 	public void alienText () {
-		int randText = 0;
-		randText = UnityEngine.Random.Range (0, 10);
+		int randText = UnityEngine.Random.Range (0, 10);
 		
 		switch (randText) {
 		case 0	:	hiraBubble.text = "&%%# (fighting is bad)";
