@@ -664,10 +664,10 @@ public class RoundManager : MonoBehaviour
 
     public int[] returnStrength(List<int> checkingZone)
     {
-        int[] revalues = new int[5];
+        int[] ranks = new int[5];
         List<Card> myHand = new List<Card>(5);
 
-        int[] straightcheck = new int[6];
+        int[] strength = new int[6];
         int[] suitCount = new int[4];
         int[,] rankcheck = new int[5, 2];
 
@@ -678,7 +678,7 @@ public class RoundManager : MonoBehaviour
             if ((checkingZone[j] > 12) && (checkingZone[j] < 26))
             {
 				tempCard.rank = checkingZone[j] - 13;
-                revalues[j] = tempCard.rank;
+                ranks[j] = tempCard.rank;
                 if (tempCard.rank == 0)
                 {
                     tempCard.rank = 13;
@@ -690,7 +690,7 @@ public class RoundManager : MonoBehaviour
             else if ((checkingZone[j] > 25) && (checkingZone[j] < 39))
             {
                 tempCard.rank = checkingZone[j] - 26;
-                revalues[j] = tempCard.rank;
+                ranks[j] = tempCard.rank;
                 if (tempCard.rank == 0)
                 {
                     tempCard.rank = 13;
@@ -702,7 +702,7 @@ public class RoundManager : MonoBehaviour
             else if ((checkingZone[j] > 38) && (checkingZone[j] < 52))
             {
                 tempCard.rank = checkingZone[j] - 39;
-                revalues[j] = tempCard.rank;
+                ranks[j] = tempCard.rank;
                 if (tempCard.rank == 0)
                 {
                     tempCard.rank = 13;
@@ -713,7 +713,7 @@ public class RoundManager : MonoBehaviour
             else
             {
                 tempCard.rank = checkingZone[j];                         
-                revalues[j] = tempCard.rank;
+                ranks[j] = tempCard.rank;
                 if (tempCard.rank == 0)
                 {
                     tempCard.rank = 13;
@@ -779,19 +779,19 @@ public class RoundManager : MonoBehaviour
 	}
 
         //Get numeric values of these counts:
-        int check4 = 0;
-        bool check22 = false, check22_TRUE = false;
-        bool check3check2 = false;
+        int mostOfAKind = 0;
+        bool pairFound = false, twoPairs = false;
+        bool threeOfKind = false;
         bool fullHouse = false;
         for (int i = 0; i < 5; i++)
         {
             if (rankcheck[i, 1] == 2) //PAIR
             {
-                if (check22)    //if a pair exists already, 
+                if (pairFound)    //if a pair exists already, 
                 {               //2 pairs exists!
-                    check22_TRUE = true;
+                    twoPairs = true;
                 }
-                    if (check3check2)
+                    if (threeOfKind)
                     {
 					    //3ofKind AND Pair = full house
                         fullHouse = true;
@@ -799,24 +799,24 @@ public class RoundManager : MonoBehaviour
                     }
                     else
                     {
-                        check22 = true;
+                        pairFound = true;
                     }
                     
 
             }
             else if (rankcheck[i, 1] == 3)  //TRIPLE
             {
-                check3check2 = true;
-                if (check22)  //if the pair exists already, 
+                threeOfKind = true;
+                if (pairFound)  //if the pair exists already, 
                 {           //3ofkind with pair exists!
                     fullHouse = true;
                 }
             }
             
             
-            if (rankcheck[i, 1] > check4)
+            if (rankcheck[i, 1] > mostOfAKind)
             {
-                check4 = rankcheck[i, 1];   //find greatest repetition count
+                mostOfAKind = rankcheck[i, 1];   //find greatest repetition count
             }
         }
 
@@ -831,12 +831,12 @@ public class RoundManager : MonoBehaviour
                 checkFlush = suitCount[i];
         }
 
-        Array.Sort(revalues);
+        Array.Sort(ranks);
         int seqCheck = 0, iter = 1, seqCount = 0;
 
-        for (; iter < revalues.Length; iter++)
+        for (; iter < ranks.Length; iter++)
         {
-            if ((revalues[iter - 1] == (revalues[iter] - 1)) || ( (revalues[iter-1] == 0) && (revalues[iter] - 1 == 10) ) )
+            if ((ranks[iter - 1] == (ranks[iter] - 1)) || ( (ranks[iter-1] == 0) && (ranks[iter] - 1 == 10) ) )
             {
                 seqCount++;
 
@@ -852,55 +852,55 @@ public class RoundManager : MonoBehaviour
 
         }
 
-        List<int> tempo = new List<int>();
+        List<int> kickers = new List<int>();
 
-        if (revalues[0] == 0 && revalues[1] == 9 && revalues[2] == 10 && 
-            revalues[3] == 11 && revalues[4] == 12)
+        if (ranks[0] == 0 && ranks[1] == 9 && ranks[2] == 10 && 
+            ranks[3] == 11 && ranks[4] == 12)
         {
             seqCheck = 4;
 
         }
 
-        for (int i = 0; i < revalues.Length; i++)
+        for (int i = 0; i < ranks.Length; i++)
         {
 
-            if (revalues[i] == 0)
-                revalues[0] = 13;
+            if (ranks[i] == 0)
+                ranks[0] = 13;
         }
 
 
 
 
 
-        //check4, expresses the best repetition count!
-        //check22_TRUE true if another pair was found
+        //mostOfAKind, expresses the best repetition count!
+        //twoPairs true if another pair was found
         if (seqCheck == 4 && checkFlush == 5)
         {
-            if(revalues[0] == 13 && revalues[1] == 9)
+            if(ranks[0] == 13 && ranks[1] == 9)
             {
-                straightcheck[0] = 10; //ROYAL FLUSH
+                strength[0] = 10; //ROYAL FLUSH
             }
             else
             {
-            straightcheck[0] = 9; //seqFlush
+            strength[0] = 9; //seqFlush
 
-            straightcheck[1] = revalues[4];
+            strength[1] = ranks[4];
             }
 
         }
 
-        else if (check4 == 4)
+        else if (mostOfAKind == 4)
         {
-            straightcheck[0] = 8;   //4OfKind
+            strength[0] = 8;   //4OfKind
             for(int i = 0; i < 5; i++)
             {
                 if (rankcheck[i, 1] == 4)
                 {
-                    straightcheck[1] = rankcheck[i, 0];
+                    strength[1] = rankcheck[i, 0];
                 }
                 else if(rankcheck[i,1] == 1)
                 {
-                    straightcheck[2] = rankcheck[i, 0];
+                    strength[2] = rankcheck[i, 0];
 
                 }
             }
@@ -910,88 +910,88 @@ public class RoundManager : MonoBehaviour
 
         else if (fullHouse)
         {
-            straightcheck[0] = 7;   //fullHouse
+            strength[0] = 7;   //fullHouse
             for (int i = 0; i < 3; i++)
             {
                 if(rankcheck[i,1] == 3)
                 {
-                    straightcheck[1] = rankcheck[i, 0];
+                    strength[1] = rankcheck[i, 0];
                 }
                 else if (rankcheck[i,1] == 2)
                 {
-                    straightcheck[2] = rankcheck[i, 0];
+                    strength[2] = rankcheck[i, 0];
                 }
             }
         }
 
         else if (checkFlush == 5)
         {
-            for (int i = 0; i < revalues.Length; i++)
+            for (int i = 0; i < ranks.Length; i++)
             {
-                if (revalues[i] == 0)
-                revalues[i] = 13;
-                Array.Sort(revalues);
+                if (ranks[i] == 0)
+                ranks[i] = 13;
+                Array.Sort(ranks);
             }
-            straightcheck[0] = 6;   //flush
-            straightcheck[1] = revalues[4];
-            straightcheck[2] = revalues[3];
-            straightcheck[3] = revalues[2];
-            straightcheck[4] = revalues[1];
-            straightcheck[5] = revalues[0];
+            strength[0] = 6;   //flush
+            strength[1] = ranks[4];
+            strength[2] = ranks[3];
+            strength[3] = ranks[2];
+            strength[4] = ranks[1];
+            strength[5] = ranks[0];
         }
 
         else if (seqCheck == 4)  //seq check already applied
         {
-            straightcheck[0] = 5;   //straight
-            straightcheck[1] = revalues[4];
-            straightcheck[2] = revalues[3];
-            straightcheck[3] = revalues[2];
-            straightcheck[4] = revalues[1];
-            straightcheck[5] = revalues[0];
+            strength[0] = 5;   //straight
+            strength[1] = ranks[4];
+            strength[2] = ranks[3];
+            strength[3] = ranks[2];
+            strength[4] = ranks[1];
+            strength[5] = ranks[0];
         }
 
 
-        else if (check3check2)
+        else if (threeOfKind)
         {
-            straightcheck[0] = 4;   //3OfKind
+            strength[0] = 4;   //3OfKind
             for(int i = 0; i < 5; i++)
             {
 
                 if(rankcheck[i ,1] == 3)
                 {
-                    straightcheck[1] = rankcheck[i, 0];
+                    strength[1] = rankcheck[i, 0];
                 }
-                else if (rankcheck[i,0] > straightcheck[2])
+                else if (rankcheck[i,0] > strength[2])
                 {
                    
-                    straightcheck[3] = straightcheck[2];
-                    straightcheck[2] = rankcheck[i, 0];
+                    strength[3] = strength[2];
+                    strength[2] = rankcheck[i, 0];
                 }
                 else
-                    straightcheck[3] = rankcheck[i, 0];
+                    strength[3] = rankcheck[i, 0];
             }
             
         }
 
-        else if (check22_TRUE) //2 pairs, no 3 of kind or whatever
+        else if (twoPairs) //2 pairs, no 3 of kind or whatever
         {
-            straightcheck[0] = 3;   //2 pairs
+            strength[0] = 3;   //2 pairs
             for (int i = 0; i < 5; i++)
             {
 
                 if (rankcheck[i, 1] == 2)
                 {
-                    if(rankcheck[i,0] > straightcheck[1])
+                    if(rankcheck[i,0] > strength[1])
                     {
-                        straightcheck[2] = straightcheck[1];
-                        straightcheck[1] = rankcheck[i, 0];
+                        strength[2] = strength[1];
+                        strength[1] = rankcheck[i, 0];
 
                     }
                     else
-                    straightcheck[2] = rankcheck[i, 0];
+                    strength[2] = rankcheck[i, 0];
                 }
                 else if (rankcheck[i, 1] == 1)
-                    straightcheck[3] = rankcheck[i, 0];
+                    strength[3] = rankcheck[i, 0];
             }
 
         }
@@ -1000,47 +1000,47 @@ public class RoundManager : MonoBehaviour
 
 
 
-        else if (check22)
+        else if (pairFound)
         {
-            straightcheck[0] = 2;   //1pair
+            strength[0] = 2;   //1pair
             for (int i = 0; i < 5; i++)
             {
                 if(rankcheck[i,1] == 2)
                 {
-                    straightcheck[1] = rankcheck[i, 0];
+                    strength[1] = rankcheck[i, 0];
 
                 }
                 else
-                    tempo.Add(rankcheck[i, 0]);
+                    kickers.Add(rankcheck[i, 0]);
             }
-            tempo.Sort();
-            tempo.Reverse();
+            kickers.Sort();
+            kickers.Reverse();
 
          
-                straightcheck[2] = tempo[0];
-                straightcheck[3] = tempo[1];
-                straightcheck[4] = tempo[2];
+                strength[2] = kickers[0];
+                strength[3] = kickers[1];
+                strength[4] = kickers[2];
            
         }
 
 
         else
         {
-            for (int i = 0; i < revalues.Length; i++)
+            for (int i = 0; i < ranks.Length; i++)
             {
-                if (revalues[i] == 0)
-                    revalues[i] = 13;
-                Array.Sort(revalues);
+                if (ranks[i] == 0)
+                    ranks[i] = 13;
+                Array.Sort(ranks);
             }
-            straightcheck[0] = 1;   //Highcard
-            straightcheck[1] = revalues[4];
-            straightcheck[2] = revalues[3];
-            straightcheck[3] = revalues[2];
-            straightcheck[4] = revalues[1];
-            straightcheck[5] = revalues[0];
+            strength[0] = 1;   //Highcard
+            strength[1] = ranks[4];
+            strength[2] = ranks[3];
+            strength[3] = ranks[2];
+            strength[4] = ranks[1];
+            strength[5] = ranks[0];
         }
 
-            return straightcheck;
+            return strength;
     }
 
     public int[] returnTopStrength(List<int> checkingZone)
@@ -1049,7 +1049,7 @@ public class RoundManager : MonoBehaviour
         bool match3 = false;
         int matchNum = 0;
 
-        int[] straightcheck = new int[4];
+        int[] strength = new int[4];
         checkingZone = new List<int>(checkingZone);
 
         for (int j = 0; j < checkingZone.Count; j++)
@@ -1121,19 +1121,19 @@ public class RoundManager : MonoBehaviour
 
         if(match3)
         {
-            straightcheck[0] = 4;
-            straightcheck[1] = matchNum;
+            strength[0] = 4;
+            strength[1] = matchNum;
 
         }
         else if(match2)
         {
-            straightcheck[0] = 2;
-            straightcheck[1] = matchNum;
+            strength[0] = 2;
+            strength[1] = matchNum;
             for(int i = 0; i < checkingZone.Count; i++)
             {
                 if(checkingZone[i] != matchNum)
                 {
-                    straightcheck[2] = checkingZone[i];
+                    strength[2] = checkingZone[i];
                 }
             }
         }
@@ -1153,13 +1153,13 @@ public class RoundManager : MonoBehaviour
 
 
             checkingZone.Sort();
-            straightcheck[0] = 1;
-            straightcheck[1] = checkingZone[2];
-            straightcheck[2] = checkingZone[1];
-            straightcheck[3] = checkingZone[0];
+            strength[0] = 1;
+            strength[1] = checkingZone[2];
+            strength[2] = checkingZone[1];
+            strength[3] = checkingZone[0];
         }
 
-        return straightcheck;
+        return strength;
 
     }
 
