@@ -103,9 +103,9 @@ public class UIManager : MonoBehaviour {
 	protected float currentBet;
 	protected int currentCoins;
     protected bool plusPress;
-    protected int aux;
+    protected int plusHeldFrames;
     protected bool minusPress;
-    protected int aux2;
+    protected int minusHeldFrames;
 
 	//Foul stuff
 	protected bool  playerIsFoul;
@@ -183,19 +183,19 @@ public class UIManager : MonoBehaviour {
 
     void Update () {
         if (plusPress) {
-            if (aux == 4) {
+            if (plusHeldFrames == 4) {
                 slider.value++;
-                aux = 0;
+                plusHeldFrames = 0;
             }
-            aux++;
+            plusHeldFrames++;
         }
 
         if (minusPress) {
-            if (aux2 == 4) {
+            if (minusHeldFrames == 4) {
                 slider.value--;
-                aux2 = 0;
+                minusHeldFrames = 0;
             }
-            aux2++;
+            minusHeldFrames++;
         }
     }
 
