@@ -193,7 +193,7 @@ public class AIManager : MonoBehaviour
         int[,] valuesCheck = new int[5, 2];
 
         // Array to hold counts for each type of card
-        int[] testCheck = new int[4];
+        int[] suitCount = new int[4];
 
         // Checks to number of pairs
         int pairs = 0;
@@ -250,16 +250,16 @@ public class AIManager : MonoBehaviour
         {
             if (currentHand[i].suit == 0)
             {
-                testCheck[0]++;
+                suitCount[0]++;
             }else if(currentHand[i].suit == 1)
             {
-                testCheck[1]++;
+                suitCount[1]++;
             }else if(currentHand[i].suit == 2)
             {
-                testCheck[2]++;
+                suitCount[2]++;
             }else if(currentHand[i].suit == 3)
             {
-                testCheck[3]++;
+                suitCount[3]++;
             }
 
             // Cycles through the pairs to check for them
@@ -280,7 +280,7 @@ public class AIManager : MonoBehaviour
             checkPair = false;
         }
 
-        int strongestRank = 0;
+        int strongestCount = 0;
 
         int strongestValue = 0;
 
@@ -292,7 +292,7 @@ public class AIManager : MonoBehaviour
 
         for (int i = 0; i < 5; i++)
         {
-            if(valuesCheck[i, 1] >= strongestRank)
+            if(valuesCheck[i, 1] >= strongestCount)
             {
                 // Check to see if there is a second pair
                 if(valuesCheck[i, 1] == 2)
@@ -304,7 +304,7 @@ public class AIManager : MonoBehaviour
                     }
                     twoPair = true;
                 }
-                strongestRank = valuesCheck[i, 1];
+                strongestCount = valuesCheck[i, 1];
                 strongestValue = valuesCheck[i, 0];
             }
         }
@@ -312,11 +312,11 @@ public class AIManager : MonoBehaviour
         int flushSuit = 0;
 
         int flushNum = 0;
-        for(int i = 0; i < testCheck.Length; i++)
+        for(int i = 0; i < suitCount.Length; i++)
         {
-            if(testCheck[i] > flushNum)
+            if(suitCount[i] > flushNum)
             {
-                flushNum = testCheck[i];
+                flushNum = suitCount[i];
                 flushSuit = i;
             }
         }
@@ -348,7 +348,7 @@ public class AIManager : MonoBehaviour
         {
             maxStretch = stretch;
         }
-        if(strongestRank == 4)
+        if(strongestCount == 4)
         {
             correctPlaced = 5;
             for(int i = 0; i < 5; i++)
@@ -401,7 +401,7 @@ public class AIManager : MonoBehaviour
             currentHand.Clear();
             openDown = 4;
         }
-        else if(strongestRank == 3)
+        else if(strongestCount == 3)
         {
             correctPlaced = 4;
             waitingDown.Add(strongestValue);
@@ -493,7 +493,7 @@ public class AIManager : MonoBehaviour
                 }
             }
             currentHand.Clear();
-        }else if(strongestRank == 2)
+        }else if(strongestCount == 2)
         {
             correctPlaced = 2;
             waitingDown.Add(strongestValue);
